@@ -1,0 +1,80 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public class Camtwo : MonoBehaviour {
+	public  static int a;
+	public Transform[] views;
+	public float transitionSpeed;
+	Transform currentView;
+	public GameObject prevbtn;
+
+	// Use this for initialization
+	void Start () {
+		
+	}
+	
+	// Update is called once per frame
+	void Update () {
+
+		if (MenuManager.TruckSelection == 1)
+		{
+			currentView = views[0];          
+		}
+		if (MenuManager.TruckSelection == 2)
+		{
+			currentView = views[1];          
+		}
+		if (MenuManager.TruckSelection == 3)
+		{
+			currentView = views[2];           
+		}
+		if (MenuManager.TruckSelection == 4)
+		{
+			currentView = views[3];          
+		}
+
+		//Normally Change Tranform
+		if (Input.GetKeyDown(KeyCode.Alpha5))
+		{			
+			currentView = views[4];
+			
+		}
+
+	}
+	void LateUpdate()
+	{
+		transform.position = Vector3.Lerp(transform.position, currentView.position, Time.deltaTime * transitionSpeed);
+
+		Vector3 currentAngle = new Vector3(
+		Mathf.LerpAngle(transform.rotation.eulerAngles.x, currentView.transform.rotation.eulerAngles.x, Time.deltaTime * transitionSpeed),
+		Mathf.LerpAngle(transform.rotation.eulerAngles.y, currentView.transform.rotation.eulerAngles.y, Time.deltaTime * transitionSpeed),
+		Mathf.LerpAngle(transform.rotation.eulerAngles.z, currentView.transform.rotation.eulerAngles.z, Time.deltaTime * transitionSpeed));
+
+		transform.eulerAngles = currentAngle;
+	}
+
+	public void Next()
+	{
+		if (a == 0) {
+			a = 1;  
+			prevbtn.SetActive (true);
+		}
+		else if (a == 1)
+		{
+			a = 2;          
+		}
+		else if (a == 2)
+		{
+			a = 0;
+			prevbtn.SetActive (false);
+		}        
+	}
+
+	public void Previo()
+	{
+		if (a == 1) {
+			prevbtn.SetActive (false);
+		}      
+		a = a - 1;
+	}
+}

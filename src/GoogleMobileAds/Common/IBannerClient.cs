@@ -1,0 +1,24 @@
+using System;
+using GoogleMobileAds.Api;
+
+namespace GoogleMobileAds.Common
+{
+    /// <summary>
+    /// Platform banner contract. A view is made by CreateBannerView and ended by DestroyBannerView,
+    /// and it reports through five events.
+    /// </summary>
+    internal interface IBannerClient
+    {
+        event EventHandler<EventArgs> OnAdLoaded;
+        event EventHandler<AdFailedToLoadEventArgs> OnAdFailedToLoad;
+        event EventHandler<EventArgs> OnAdOpening;
+        event EventHandler<EventArgs> OnAdClosed;
+        event EventHandler<EventArgs> OnAdLeavingApplication;
+
+        void CreateBannerView(string adUnitId, AdSize adSize, AdPosition position);
+        void LoadAd(AdRequest request);
+        void ShowBannerView();
+        void HideBannerView();
+        void DestroyBannerView();
+    }
+}
