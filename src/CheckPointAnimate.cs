@@ -5,7 +5,7 @@ public class CheckPointAnimate : MonoBehaviour {
 
 	// Use this for initialization
 	void Start () {
-	  
+	  StartCoroutine (AnimateFunction ());
 	}
 	
 	// Update is called once per frame

@@ -1,0 +1,53 @@
+using System;
+using System.IO;
+using UnityEngine;
+using Xunit;
+
+// The scripts keep their state in statics.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+/// <summary>
+/// Starts the game as a new install through the example's host, on the first Play, with its output
+/// captured. Prefs set before that are the saved game.
+/// </summary>
+public abstract class GameTest
+{
+    readonly StringWriter output = new StringWriter();
+    Host host;
+
+    protected GameTest()
+    {
+        Console.SetOut(output);
+        PlayerPrefs.DeleteAll();
+        MenuManager.TruckSelection = MenuManager.StageSelection = 0;
+        GameManager.GoToStagePanel = GameManager.SelectedCar = 0;
+        CarCollision.n = Timer.GameOverChecker = Camtwo.a = LeftWheelRotation.ButtonClicked = 0;
+        ChangeControl.ChangeControll = 1;
+        Time.timeScale = 1;
+        AudioListener.pause = false;
+        Engine.QuitRequested = false;
+    }
+
+    /// <summary>Runs the commands; returns what they printed.</summary>
+    protected string Play(params string[] commands)
+    {
+        var start = output.ToString().Length;
+        host ??= new Host();
+        foreach (var command in commands) host.Run(command);
+        return output.ToString()[start..];
+    }
+
+    /// <summary>Picks a car (1 to 4) in the menu and starts a stage from its button.</summary>
+    protected string Race(int car, int stage)
+    {
+        var start = output.ToString().Length;
+        Play("click MenuManager.GoToCarPanel");
+        for (int i = 1; i < car; i++) Play("click MenuManager.Next");
+        Play("click MenuManager.SelectCar4", "click MenuManager.Stage" + stage, "wait 3");
+        return output.ToString()[start..];
+    }
+
+    protected GameObject Find(string name) => host.Find(name);
+    protected bool Shown(string name) => host.Find(name).activeSelf;
+    protected T Get<T>(string name) => host.Find(name).GetComponent<T>();
+}
