@@ -47,6 +47,9 @@ public abstract class GameTest
         return output.ToString()[start..];
     }
 
+    /// <summary>Drives stage 1 through both checkpoints into the finish.</summary>
+    protected string DriveStage1ToTheFinish() => Play("enter CP0", "wait 0.3", "enter CP1", "wait 0.3", "enter CP2");
+
     protected GameObject Find(string name) => host.Find(name);
     protected bool Shown(string name) => host.Find(name).activeSelf;
     protected T Get<T>(string name) => host.Find(name).GetComponent<T>();

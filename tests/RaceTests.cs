@@ -234,7 +234,8 @@ public class RaceTests : GameTest
     {
         Race(1, 1);
         Assert.False(Shown("GameComplete"));
-        Play("enter CP0", "wait 0.3", "enter CP1", "wait 0.3", "enter CP2", "wait 4.1");
+        DriveStage1ToTheFinish();
+        Play("wait 4.1");
         Assert.True(Shown("CompeletPanel"));
         Assert.True(Shown("GameComplete"));
     }

@@ -18,7 +18,7 @@ public class RuleTests : GameTest
         Assert.Contains("StartApp: ad shown", output);
         Assert.DoesNotContain("Unity Ads", output);
 
-        output = Play("enter CP0", "wait 0.3", "enter CP1", "wait 0.3", "enter CP2");
+        output = DriveStage1ToTheFinish();
         Assert.Contains("Heyzap: video shown", output);
         Assert.DoesNotContain("AdMob: interstitial", output);
     }
@@ -39,7 +39,8 @@ public class RuleTests : GameTest
     {
         PlayerPrefs.SetInt("HightScore", 500);
         Race(1, 1);
-        Play("enter CP0", "wait 0.3", "enter CP1", "wait 0.3", "enter CP2", "wait 4.1", "click GameManager.Next");
+        DriveStage1ToTheFinish();
+        Play("wait 4.1", "click GameManager.Next");
         Assert.False(Shown("UStage2"));
         Assert.True(Shown("UStage3"));
         Assert.Equal("590", Get<Text>("scoreText1").text);
