@@ -6,6 +6,8 @@ public class Camtwo : MonoBehaviour {
 	public Transform[] views;
 	public float transitionSpeed;
 	Transform currentView;
+	// The car selection at which key 5 was pressed (-1 for none): views[4] stays until it changes.
+	int overviewOf = -1;
 	public GameObject prevbtn;
 
 	// Use this for initialization
@@ -15,6 +17,8 @@ public class Camtwo : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
+		if (overviewOf == MenuManager.TruckSelection) return;
+		overviewOf = -1;
 
 		if (MenuManager.TruckSelection == 1)
 		{
@@ -37,7 +41,7 @@ public class Camtwo : MonoBehaviour {
 		if (Input.GetKeyDown(KeyCode.Alpha5))
 		{			
 			currentView = views[4];
-			
+			overviewOf = MenuManager.TruckSelection;
 		}
 
 	}

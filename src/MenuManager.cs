@@ -116,7 +116,7 @@ public class MenuManager : MonoBehaviour
                 else
                 { MainCamera.transform.Translate(-14.0f * Time.deltaTime, -3.0f * Time.deltaTime, 17.0f * Time.deltaTime); }
 
-                if (MainCamera.transform.position.x == 196)
+                if (MainCamera.transform.position.x <= 196)
                 { MainCamera.transform.position = new Vector3(196.0f, 7.65f, 49.0f); }
             }
 
@@ -583,7 +583,7 @@ public class MenuManager : MonoBehaviour
     {
         StartApp.StartAppWrapper.showAd();
         StartApp.StartAppWrapper.loadAd();
-        TruckSelection = TruckSelection + 1;
+        Next();
         StartPanel.SetActive(false);
         CarSelectPanel.SetActive(true);
         StageSelectPanel.SetActive(false);
@@ -658,8 +658,8 @@ public class MenuManager : MonoBehaviour
     {
         if (Advertisement.IsReady())
         {
-            Advertisement.Show();
-            scoreManager.AddScore(500);
+            // The points come when the video has been watched to its end, not when it is shown.
+            Advertisement.Show(new ShowOptions { resultCallback = result => { if (result == ShowResult.Finished) scoreManager.AddScore(500); } });
         }
         else if (Advertisement.IsReady())
         {

@@ -1,5 +1,6 @@
 using SWS;
 using UnityEngine;
+using UnityEngine.Advertisements;
 using UnityEngine.UI;
 using Xunit;
 
@@ -46,6 +47,11 @@ public class MenuTests : GameTest
         Assert.Equal("2000", Get<Text>("priceText").text);
         Assert.True(Find("MainCamera").transform.position.x > x);
 
+        // Back from the stage panel, the fourth car stays the chosen one.
+        Play("click MenuManager.SelectCar4", "click MenuManager.BackToCarPanel");
+        Assert.True(Shown("CarSelectPanel"));
+        Assert.Equal(4, MenuManager.TruckSelection);
+
         Play("click MenuManager.Previous");
         Assert.Equal(1, MenuManager.TruckSelection);
         Assert.Equal("", Get<Text>("priceText").text);
@@ -84,6 +90,12 @@ public class MenuTests : GameTest
 
         Play("click MenuManager.RemoveVideoNot");
         Assert.False(Shown("VideoNot"));
+
+        // A video closed before its end gives nothing.
+        Play("click MenuManager.FreeStage", "click GameManager.BackToMenu");
+        Advertisement.SkipNextVideo = true;
+        Assert.Contains("Unity Ads: video shown", Play("click MenuManager.FreePoints"));
+        Assert.Equal(500, PlayerPrefs.GetInt("HightScore"));
     }
 
     [Fact]
@@ -122,9 +134,8 @@ public class MenuTests : GameTest
         Assert.InRange(rig.eulerAngles.y, 1, 20);
 
         var toOverview = Distance(rig.position, Find("views4").transform.position);
-        Play("key Alpha5");
-        Assert.True(Distance(rig.position, Find("views4").transform.position) < toOverview);
-        Play("release Alpha5");
+        Play("key Alpha5", "release Alpha5", "wait 1");
+        Assert.True(Distance(rig.position, Find("views4").transform.position) < toOverview / 2);
 
         Play("click Camtwo.Next");
         Assert.Equal(1, Camtwo.a);
