@@ -1,6 +1,6 @@
 // Stand-in for the Unity Ads SDK (UnityEngine.Advertisements): it keeps whether a video is loaded
-// and logs what it would show. A video shown with options plays to its end, unless the viewer has
-// been set to skip the next one; its result then goes to the options' callback.
+// and logs what it would show. A video shown plays to its end, unless the viewer has been set to
+// skip the next one; its result goes to the options' callback where one is given.
 using System;
 
 namespace UnityEngine.Advertisements
