@@ -29,13 +29,6 @@ namespace GooglePlayGames.Native.PInvoke
     public class PlatformConfiguration { }
 }
 
-namespace GooglePlayGames.Native.Cwrapper.Types
-{
-    public enum AwarenessStatusCodes { }
-    public enum CommonErrorStatus { }
-    public enum RecallStatus { }
-}
-
 namespace Com.Google.Android.Gms.Common.Api
 {
     public class Status { }
