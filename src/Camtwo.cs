@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.UI;
 
 public class Camtwo : MonoBehaviour {
-	public  static int a;
+	public static int Page;
 	public Transform[] views;
 	public float transitionSpeed;
 	Transform currentView;
@@ -59,26 +59,26 @@ public class Camtwo : MonoBehaviour {
 
 	public void Next()
 	{
-		if (a == 0) {
-			a = 1;  
+		if (Page == 0) {
+			Page = 1;  
 			prevbtn.SetActive (true);
 		}
-		else if (a == 1)
+		else if (Page == 1)
 		{
-			a = 2;          
+			Page = 2;          
 		}
-		else if (a == 2)
+		else if (Page == 2)
 		{
-			a = 0;
+			Page = 0;
 			prevbtn.SetActive (false);
 		}        
 	}
 
 	public void Previo()
 	{
-		if (a == 1) {
+		if (Page == 1) {
 			prevbtn.SetActive (false);
 		}      
-		a = a - 1;
+		Page = Page - 1;
 	}
 }

@@ -30,7 +30,7 @@ public class CarCollision : MonoBehaviour {
 	int CheckPointCheckLeft;
 	public Text CheckPointLeftText;
 	public GameObject[] CP;
-	public static int n; 
+	public static int CheckPointIndex;
 
 	//Arrow
 	public GameObject Arrow;
@@ -62,91 +62,91 @@ public class CarCollision : MonoBehaviour {
 
 	   if (MenuManager.StageSelection == 1) 
 		{
-			n=0;
+			CheckPointIndex=0;
 			CheckPointCheckLeft = 3;
 		}
 
 		if (MenuManager.StageSelection == 2) 
 		{
-			n=3;
+			CheckPointIndex=3;
 			CheckPointCheckLeft = 3;
 		}
 
 		if (MenuManager.StageSelection == 3) 
 		{
-			n=6;
+			CheckPointIndex=6;
 			CheckPointCheckLeft = 3;
 		}
 
 		if (MenuManager.StageSelection == 4) 
 		{
-			n=9;
+			CheckPointIndex=9;
 			CheckPointCheckLeft = 3;
 		}
 
 		if (MenuManager.StageSelection == 5) 
 		{
-			n=12;
+			CheckPointIndex=12;
 			CheckPointCheckLeft = 3;
 		}
 
 		if (MenuManager.StageSelection == 6) 
 		{
-			n=15;
+			CheckPointIndex=15;
 			CheckPointCheckLeft = 4;
 		}
 
 		if (MenuManager.StageSelection == 7) 
 		{
-			n=19;
+			CheckPointIndex=19;
 			CheckPointCheckLeft = 4;
 		}
 
 		if (MenuManager.StageSelection == 8) 
 		{
-			n=23;
+			CheckPointIndex=23;
 			CheckPointCheckLeft = 4;
 		}
 
 		if (MenuManager.StageSelection == 9) 
 		{
-			n=27;
+			CheckPointIndex=27;
 			CheckPointCheckLeft = 4;
 		}
 
 		if (MenuManager.StageSelection == 10) 
 		{
-			n=31;
+			CheckPointIndex=31;
 			CheckPointCheckLeft = 4;
 		}
 
 		if (MenuManager.StageSelection == 11) 
 		{
-			n=35;
+			CheckPointIndex=35;
 			CheckPointCheckLeft = 5;
 		}
 
 		if (MenuManager.StageSelection == 12) 
 		{
-			n=40;
+			CheckPointIndex=40;
 			CheckPointCheckLeft = 5;
 		}
 
 		if (MenuManager.StageSelection == 13) 
 		{
-			n=45;
+			CheckPointIndex=45;
 			CheckPointCheckLeft = 5;
 		}
 
 		if (MenuManager.StageSelection == 14) 
 		{
-			n=50;
+			CheckPointIndex=50;
 			CheckPointCheckLeft = 5;
 		}
 
 		if (MenuManager.StageSelection == 15) 
 		{
-			n=55;
+			CheckPointIndex=55;
 			CheckPointCheckLeft = 5;
 		}
 
@@ -203,12 +203,12 @@ public class CarCollision : MonoBehaviour {
 		if (col.gameObject.tag == "CP")
 		{
 			PlayerPrefs.SetInt ("HightScore", PlayerPrefs.GetInt ("HightScore") + 30);      
-			CP [n].GetComponent<BoxCollider> ().enabled = false;
+			CP [CheckPointIndex].GetComponent<BoxCollider> ().enabled = false;
 			yield return new WaitForSeconds (0.3f);
-			CP[n].SetActive (false);
-			n++;
-			CP[n].GetComponent<SpriteRenderer> ().enabled = true;
-			CP [n].GetComponent<BoxCollider> ().enabled = true;
+			CP[CheckPointIndex].SetActive (false);
+			CheckPointIndex++;
+			CP[CheckPointIndex].GetComponent<SpriteRenderer> ().enabled = true;
+			CP [CheckPointIndex].GetComponent<BoxCollider> ().enabled = true;
 			CheckPointCheckLeft--;
             if(MenuManager.StageSelection != 0)
                 {
@@ -220,7 +220,7 @@ public class CarCollision : MonoBehaviour {
 		if (col.gameObject.tag == "Compeletor")
 		{
 			PlayerPrefs.SetInt ("HightScore", PlayerPrefs.GetInt ("HightScore") + 30);
-            CP [n].SetActive (false);
+            CP [CheckPointIndex].SetActive (false);
 			Arrow.SetActive (false);
 			Adsloading.SetActive (true);
             AudioListener.pause = true;

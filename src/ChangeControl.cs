@@ -10,7 +10,7 @@ public class ChangeControl : MonoBehaviour {
 	public GameObject Right;
 	public GameObject Left;
 
-    public static int ChangeControll = 1;
+    public static int ControlMode = 1;
 
 	// Use this for initialization
 	void Start () {
@@ -24,7 +24,7 @@ public class ChangeControl : MonoBehaviour {
 
 	public void StearingOnOff()
 	{
-		if (ChangeControll == 0) 
+		if (ControlMode == 0) 
 		{
 			Right.SetActive (true);
 			Left.SetActive (true);
@@ -41,10 +41,10 @@ public class ChangeControl : MonoBehaviour {
 			YellowCar.GetComponent <RCCCarControllerV2> ().useAccelerometerForSteer = false; 
 			YellowCar.GetComponent<RCCCarControllerV2> ().steeringWheelControl = false;
 
-			ChangeControll = 1;            
+			ControlMode = 1;            
 		}
 
-		else if (ChangeControll == 1) 
+		else if (ControlMode == 1) 
 		{
 			Right.SetActive (false);
 			Left.SetActive (false);
@@ -61,10 +61,10 @@ public class ChangeControl : MonoBehaviour {
 			YellowCar.GetComponent <RCCCarControllerV2> ().useAccelerometerForSteer = false; 
 			YellowCar.GetComponent<RCCCarControllerV2> ().steeringWheelControl = true;
 
-			ChangeControll = 2;
+			ControlMode = 2;
 		}
 
-		else if (ChangeControll == 2) 
+		else if (ControlMode == 2) 
 		{
 			Right.SetActive (false);
 			Left.SetActive (false);
@@ -81,7 +81,7 @@ public class ChangeControl : MonoBehaviour {
 			YellowCar.GetComponent <RCCCarControllerV2> ().useAccelerometerForSteer = true; 
 			YellowCar.GetComponent<RCCCarControllerV2> ().steeringWheelControl = false;
 
-			ChangeControll = 0;            
+			ControlMode = 0;            
 		}
 	}
 }

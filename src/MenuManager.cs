@@ -200,7 +200,7 @@ public class MenuManager : MonoBehaviour
 
     }
     
-    IEnumerator  Movtma()
+    IEnumerator  LoadRaceAfterDelay()
     {
         yield return new WaitForSeconds(3f);  
       Application.LoadLevel(2);
@@ -224,7 +224,7 @@ public class MenuManager : MonoBehaviour
         admob.Admob.Instance().removeNativeBanner("Native3");
         admob.Admob.Instance().removeBanner("Native1");
         admob.Admob.Instance().showBannerRelative(new admob.AdSize(380, 250), admob.AdPosition.TOP_LEFT, 0, "Native1");
-        StartCoroutine(Movtma());
+        StartCoroutine(LoadRaceAfterDelay());
     }
     public void Stage2()
     {
@@ -246,7 +246,7 @@ public class MenuManager : MonoBehaviour
         admob.Admob.Instance().removeNativeBanner("Native3");
         admob.Admob.Instance().removeBanner("Native1");
         admob.Admob.Instance().showBannerRelative(new admob.AdSize(380, 250),admob.AdPosition.TOP_LEFT, 0, "Native1");
-        StartCoroutine(Movtma());
+        StartCoroutine(LoadRaceAfterDelay());
     }
     public void Stage3()
     {
@@ -268,7 +268,7 @@ public class MenuManager : MonoBehaviour
         admob.Admob.Instance().removeBanner("Native1");
         StageSelection = 3;
         admob.Admob.Instance().showBannerRelative(new admob.AdSize(380, 250), admob.AdPosition.TOP_LEFT, 0, "Native1");
-        StartCoroutine(Movtma());
+        StartCoroutine(LoadRaceAfterDelay());
     }
     public void Stage4()
     {
@@ -290,7 +290,7 @@ public class MenuManager : MonoBehaviour
         admob.Admob.Instance().removeBanner("Native1");
         StageSelection = 4;
         admob.Admob.Instance().showBannerRelative(new admob.AdSize(380, 250), admob.AdPosition.TOP_LEFT, 0, "Native1");
-        StartCoroutine(Movtma());
+        StartCoroutine(LoadRaceAfterDelay());
     }
     public void Stage5()
     {
@@ -312,7 +312,7 @@ public class MenuManager : MonoBehaviour
         admob.Admob.Instance().removeBanner("Native1");
         StageSelection = 5;
         admob.Admob.Instance().showBannerRelative(new admob.AdSize(380, 250), admob.AdPosition.TOP_LEFT, 0, "Native1");
-        StartCoroutine(Movtma());
+        StartCoroutine(LoadRaceAfterDelay());
     }
     public void Stage6()
     {
@@ -334,7 +334,7 @@ public class MenuManager : MonoBehaviour
         admob.Admob.Instance().removeBanner("Native1");
         StageSelection = 6;
         admob.Admob.Instance().showBannerRelative(new admob.AdSize(380, 250), admob.AdPosition.TOP_LEFT, 0, "Native1");
-        StartCoroutine(Movtma());
+        StartCoroutine(LoadRaceAfterDelay());
     }
     public void Stage7()
     {
@@ -356,7 +356,7 @@ public class MenuManager : MonoBehaviour
         admob.Admob.Instance().removeBanner("Native1");
         StageSelection = 7;
         admob.Admob.Instance().showBannerRelative(new admob.AdSize(380, 250), admob.AdPosition.TOP_LEFT, 0, "Native1");
-        StartCoroutine(Movtma());
+        StartCoroutine(LoadRaceAfterDelay());
     }
     public void Stage8()
     {
@@ -378,7 +378,7 @@ public class MenuManager : MonoBehaviour
         admob.Admob.Instance().removeBanner("Native1");
         StageSelection = 8;
         admob.Admob.Instance().showBannerRelative(new admob.AdSize(380, 250), admob.AdPosition.TOP_LEFT, 0, "Native1");
-        StartCoroutine(Movtma());
+        StartCoroutine(LoadRaceAfterDelay());
     }
     public void Stage9()
     {
@@ -400,7 +400,7 @@ public class MenuManager : MonoBehaviour
         admob.Admob.Instance().removeBanner("Native1");
         StageSelection = 9;
         admob.Admob.Instance().showBannerRelative(new admob.AdSize(380, 250), admob.AdPosition.TOP_LEFT, 0, "Native1");
-        StartCoroutine(Movtma());
+        StartCoroutine(LoadRaceAfterDelay());
     }
     public void Stage10()
     {
@@ -422,7 +422,7 @@ public class MenuManager : MonoBehaviour
         admob.Admob.Instance().removeBanner("Native1");
         StageSelection = 10;
         admob.Admob.Instance().showBannerRelative(new admob.AdSize(380, 250), admob.AdPosition.TOP_LEFT, 0, "Native1");
-        StartCoroutine(Movtma());
+        StartCoroutine(LoadRaceAfterDelay());
     }
     public void Stage11()
     {
@@ -444,7 +444,7 @@ public class MenuManager : MonoBehaviour
         admob.Admob.Instance().removeBanner("Native1");
         StageSelection = 11;
         admob.Admob.Instance().showBannerRelative(new admob.AdSize(380, 250), admob.AdPosition.TOP_LEFT, 0, "Native1");
-        StartCoroutine(Movtma());
+        StartCoroutine(LoadRaceAfterDelay());
     }
     public void Stage12()
     {
@@ -466,7 +466,7 @@ public class MenuManager : MonoBehaviour
         admob.Admob.Instance().removeBanner("Native1");
         StageSelection = 12;
         admob.Admob.Instance().showBannerRelative(new admob.AdSize(380, 250), admob.AdPosition.TOP_LEFT, 0, "Native1");
-        StartCoroutine(Movtma());
+        StartCoroutine(LoadRaceAfterDelay());
     }
     public void Stage13()
     {
@@ -488,7 +488,7 @@ public class MenuManager : MonoBehaviour
         admob.Admob.Instance().removeBanner("Native1");
         StageSelection = 13;
         admob.Admob.Instance().showBannerRelative(new admob.AdSize(380, 250), admob.AdPosition.TOP_LEFT, 0, "Native1");
-        StartCoroutine(Movtma());
+        StartCoroutine(LoadRaceAfterDelay());
     }
     public void Stage14()
     {
@@ -510,7 +510,7 @@ public class MenuManager : MonoBehaviour
         admob.Admob.Instance().removeBanner("Native1");
         StageSelection = 14;
         admob.Admob.Instance().showBannerRelative(new admob.AdSize(380, 250), admob.AdPosition.TOP_LEFT, 0, "Native1");
-        StartCoroutine(Movtma());
+        StartCoroutine(LoadRaceAfterDelay());
     }
     public void Stage15()
     {
@@ -532,7 +532,7 @@ public class MenuManager : MonoBehaviour
         admob.Admob.Instance().removeBanner("Native1");
         StageSelection = 15;
         admob.Admob.Instance().showBannerRelative(new admob.AdSize(380, 250), admob.AdPosition.TOP_LEFT, 0, "Native1");
-        StartCoroutine(Movtma());
+        StartCoroutine(LoadRaceAfterDelay());
     }
     public void FreeStage()
     {

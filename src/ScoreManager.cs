@@ -8,7 +8,7 @@ public class ScoreManager : MonoBehaviour {
 
 	public int score = 0;
 	public Text scoreText;
-	private static ScoreManager _Insatance;
+	private static ScoreManager _Instance;
 
 	/// <summary>
 	/// Finds the scene's ScoreManager on first access and caches it.
@@ -17,11 +17,11 @@ public class ScoreManager : MonoBehaviour {
 
 		get{
 
-			if(_Insatance == null){
-				_Insatance = FindObjectOfType<ScoreManager>();
+			if(_Instance == null){
+				_Instance = FindObjectOfType<ScoreManager>();
 			}
 
-			return _Insatance;
+			return _Instance;
 		}
 
 	}

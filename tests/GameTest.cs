@@ -21,8 +21,8 @@ public abstract class GameTest
         PlayerPrefs.DeleteAll();
         MenuManager.TruckSelection = MenuManager.StageSelection = 0;
         GameManager.GoToStagePanel = GameManager.SelectedCar = 0;
-        CarCollision.n = Timer.GameOverChecker = Camtwo.a = LeftWheelRotation.ButtonClicked = 0;
-        ChangeControl.ChangeControll = 1;
+        CarCollision.CheckPointIndex = Timer.GameOverChecker = Camtwo.Page = LeftWheelRotation.ButtonClicked = 0;
+        ChangeControl.ControlMode = 1;
         Time.timeScale = 1;
         AudioListener.pause = false;
         Engine.QuitRequested = false;

@@ -138,10 +138,10 @@ public class MenuTests : GameTest
         Assert.True(Distance(rig.position, Find("views4").transform.position) < toOverview / 2);
 
         Play("click Camtwo.Next");
-        Assert.Equal(1, Camtwo.a);
+        Assert.Equal(1, Camtwo.Page);
         Assert.True(Shown("prevbtn"));
         Play("click Camtwo.Previo");
-        Assert.Equal(0, Camtwo.a);
+        Assert.Equal(0, Camtwo.Page);
         Assert.False(Shown("prevbtn"));
     }
 
