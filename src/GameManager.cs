@@ -28,7 +28,7 @@ public class GameManager : MonoBehaviour
 		Advertisement.Initialize("YOUR_UNITY_ADS_GAME_ID");
 
 		//HeyZap ad Configuration
-		HeyzapAds.start ("YOUR_HEYZAP_PUBLISHER_ID", 0);
+		HeyzapAds.start ("YOUR_HEYZAP_PUBLISHER_ID", HeyzapAds.FLAG_NO_OPTIONS);
 		HZVideoAd.fetch ();
 		HZInterstitialAd.fetch ();
 

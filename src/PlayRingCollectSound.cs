@@ -8,7 +8,6 @@ public class PlayRingCollectSound : MonoBehaviour {
     public AudioSource Source;
 	// Use this for initialization
 	void Start () {
-        AudioSource test = GetComponent<AudioSource> ();
 	
 	}
 

@@ -13,7 +13,6 @@ public class Timer : MonoBehaviour {
 
 	public Text Timetxt;
 	int TimeCounter;
-	int LoopCounter;
 	public GameObject GameOverPanal;
     public GameObject Adsloading;
     public GameObject GamePad;
