@@ -38,13 +38,11 @@ public abstract class GameTest
     }
 
     /// <summary>Picks a car (1 to 4) in the menu and starts a stage from its button.</summary>
-    protected string Race(int car, int stage)
+    protected void Race(int car, int stage)
     {
-        var start = output.ToString().Length;
         Play("click MenuManager.GoToCarPanel");
         for (int i = 1; i < car; i++) Play("click MenuManager.Next");
         Play("click MenuManager.SelectCar4", "click MenuManager.Stage" + stage, "wait 3");
-        return output.ToString()[start..];
     }
 
     /// <summary>Drives stage 1 through both checkpoints into the finish.</summary>
